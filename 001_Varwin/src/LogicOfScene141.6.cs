@@ -19,22 +19,6 @@ namespace Varwin
     [Serializable]
     public partial class LogicOfScene141 : SceneLogic
     {
-        [CodeBlock(451, 160, "light level", "`_86-j)+e;;n>nSoARjd")]
-        Property Sf_L_lamp;
-        [CodeBlock(494, 253, "power", "MJW$L-j~p;]2=~;RKX5b")]
-        Property Sf_N_switch;
-        public LogicOfScene141()
-        {
-            InitAddBasket();
-            // Both properties are ints that start at 0, which keeps the sum at 230 unreachable
-            // until both objects have been used.
-            Sf_L_lamp = new Property(this, true, "`_86-j)+e;;n>nSoARjd", "lamp", 0, nameof(Sf_L_lamp), "light level", "Sf_L_lamp", "int", Convert.ToInt32("0"), (Action<object>)Setter_Sf_L_lamp, (Func<object>)Getter_Sf_L_lamp);
-            Sf_N_switch = new Property(this, true, "MJW$L-j~p;]2=~;RKX5b", "switch", 0, nameof(Sf_N_switch), "power", "Sf_N_switch", "int", Convert.ToInt32("0"), (Action<object>)Setter_Sf_N_switch, (Func<object>)Getter_Sf_N_switch);
-            Sf_L_lamp.SetDefaultValue(Convert.ToInt32("0"), true);
-            Sf_N_switch.SetDefaultValue(Convert.ToInt32("0"), true);
-            AddProperty(Sf_L_lamp);
-            AddProperty(Sf_N_switch);
-        }
 
         [CodeBlock(210, 487, "killEvent", "tsl7+`)-k6%W)Wgv.cw(")]
         public IEnumerator killEvent(object catchedObj)

@@ -11,16 +11,16 @@ namespace Varwin
     public partial class LogicOfScene141 : SceneLogic
     {
         # pragma warning disable 162
-        private sealed partial class au : System.Collections.Generic.IEnumerator<object>, System.IDisposable, System.Collections.IEnumerator
+        private sealed partial class at : System.Collections.Generic.IEnumerator<object>, System.IDisposable, System.Collections.IEnumerator
         {
-            private int lz;
-            private object ma;
-            public LogicOfScene141 mb;
-            private IBlocklyLogger mc;
+            private int lv;
+            private object lw;
+            public LogicOfScene141 lx;
+            private IBlocklyLogger ly;
             [System.Diagnostics.DebuggerHiddenAttribute]
-            public au(int state)
+            public at(int state)
             {
-                this.lz = state;
+                this.lv = state;
             }
 
             [System.Diagnostics.DebuggerHiddenAttribute]

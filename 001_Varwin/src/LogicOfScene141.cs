@@ -1,6 +1,6 @@
 namespace Varwin
 {
-  public class LogicOfScene141 : SceneLogic
+  public partial class LogicOfScene141 : SceneLogic
   {
     private SceneLogic.LogicVariable Sf_G_in;
     private SceneLogic.LogicVariable Sf_N_in;

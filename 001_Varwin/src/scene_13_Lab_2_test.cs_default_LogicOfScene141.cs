@@ -69,21 +69,18 @@ namespace Varwin
             // nothing here waits for one to finish before the next starts.
             StartCoroutine(SetInstallationVariables());
             StartCoroutine(PluginProvider_OnJumpout());
-            StartCoroutine(__WithUnnamedVariables_4());
+            StartCoroutine(OnCanTake());
             StartCoroutine(SetObjectActive());
-            StartCoroutine(SetObjectColorAttr());
+            StartCoroutine(Method_3(null));
             StartCoroutine(SetObjectColorAttr_1());
-            StartCoroutine(SetObjectColorAttr_2());
-            StartCoroutine(SetObjectColorAttr_3());
+            StartCoroutine(CheckSwitchesLoop());
+            StartCoroutine(killEvent(null));
             StartCoroutine(SetObjectColorAttr_4());
-            StartCoroutine(SetObjectColorAttr_5());
+            StartCoroutine(new at(0) { lx = this });
             StartCoroutine(SetObjectColorAttr_6());
-            StartCoroutine(SetObjectColorAttr_7());
-            StartCoroutine(SetObjectColorAttr_8());
-            StartCoroutine(RotateObject());
-            StartCoroutine(SetObjectColorAttr_9());
-            StartCoroutine(SetObjectColorAttr_10());
-            StartCoroutine(SetObjectEmissionAttr());
+            StartCoroutine(CheckInputsLoop());
+            StartCoroutine(ScenarioControllerCourutine());
+            StartCoroutine(BlocklyCoroutine());
         }
 
         /// <summary>

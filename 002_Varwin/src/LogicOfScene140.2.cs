@@ -15,15 +15,6 @@ namespace Varwin
 
         #region Variables
 
-        private SceneLogic.LogicVariable red_1;
-        private SceneLogic.LogicVariable zona_alarm;
-        private SceneLogic.LogicVariable test;
-        private SceneLogic.LogicVariable red_2;
-        private SceneLogic.LogicVariable blue_1;
-        private SceneLogic.LogicVariable blue_2;
-        private SceneLogic.LogicVariable avtomat;
-        private SceneLogic.LogicVariable lever;
-        private SceneLogic.LogicVariable avtomat_OK;
         #endregion
         #region Prepare Scene
         /// <summary>

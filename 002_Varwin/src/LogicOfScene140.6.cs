@@ -22,33 +22,6 @@ namespace Varwin
     public partial class LogicOfScene140 : SceneLogic
     {
         
-        private sealed partial class av : System.Collections.Generic.IEnumerator<object>, System.IDisposable, System.Collections.IEnumerator
-        {
-            object System.Collections.Generic.IEnumerator<object>.Current
-            {
-                [System.Diagnostics.DebuggerHiddenAttribute()]
-                get
-                {
-                    return this.lt;
-                }
-            }
-            
-            [System.Diagnostics.DebuggerHiddenAttribute()]
-            void System.Collections.IEnumerator.Reset()
-            {
-                throw new System.NotSupportedException();
-            }
-            
-            object System.Collections.IEnumerator.Current
-            {
-                [System.Diagnostics.DebuggerHiddenAttribute()]
-                get
-                {
-                    return this.lt;
-                }
-            }
-        }
-        
         /// <summary>
         /// Hand-built coroutine state machine: loops each frame until the button on object 77
         /// reports pressed, then loads a scene and waits for object 77's Release coroutine. The
@@ -257,25 +230,6 @@ namespace Varwin
                 {
                     return this.current;
                 }
-            }
-        }
-        
-        private sealed partial class az : System.Collections.Generic.IEnumerator<object>, System.IDisposable, System.Collections.IEnumerator
-        {
-            private int mh;
-            private object mi;
-            public LogicOfScene140 mj;
-            private IBlocklyLogger mk;
-            
-            [System.Diagnostics.DebuggerHiddenAttribute()]
-            public az(int @as)
-            {
-                this.mh = @as;
-            }
-            
-            [System.Diagnostics.DebuggerHiddenAttribute()]
-            void System.IDisposable.Dispose()
-            {
             }
         }
     }

@@ -16,7 +16,7 @@ namespace Varwin
         /// while the object is being used and test equals 1, the block re-runs every time the text
         /// coroutine finishes.
         /// </summary>
-        public IEnumerator Start()
+        public IEnumerator BareWireQuestionLoop()
         {
             var logger = BlocklyLogger.EnterScope("rqlWZTaN:R9S5-Yo2a2i");
             logger.Log("B]o97NwwSi{$N`biXpC$");

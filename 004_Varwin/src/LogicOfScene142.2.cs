@@ -7,13 +7,8 @@ using UnityEngine;
 
 namespace Varwin
 {
-    public class LogicOfScene142 : SceneLogic
+    public partial class LogicOfScene142 : SceneLogic
     {
-        private LogicVariable vse_oranzhevie_provoda;
-        private LogicVariable obshchaya_liniya;
-        private LogicVariable nomer_aktivatsii;
-        private LogicVariable pervii_ne_aktivirovannii_provod;
-        private LogicVariable sostoyanie;
 
         IEnumerator CollisionHandler5(System.Object first, System.Object second)
         {

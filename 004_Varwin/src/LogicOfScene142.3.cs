@@ -9,7 +9,7 @@ namespace Varwin {
     /// Scene logic for a collision handler that hides fixed scene objects when items in either
     /// socket group pass the active check; object 75 is hidden by both groups.
     /// </summary>
-    public class LogicOfScene142 : SceneLogic
+    public partial class LogicOfScene142 : SceneLogic
     {
         /// <summary>
         /// Enumerated as a collection in the handler; each element must support IsActive().

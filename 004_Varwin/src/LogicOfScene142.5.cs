@@ -136,17 +136,17 @@ namespace Varwin
 
             // Each Table_4 coroutine runs independently, so the order in which they start does not
             // order their later work.
-            StartCoroutine(Table_4_OnEnterCoroutine());
-            StartCoroutine(Table_4_OnHover1Coroutine());
-            StartCoroutine(Table_4_OnHover2Coroutine());
-            StartCoroutine(Table_4_OnHover3Coroutine());
-            StartCoroutine(Table_4_OnUseCoroutine());
-            StartCoroutine(Table_4_OnGrabCoroutine());
-            StartCoroutine(Table_4_OnReleaseCoroutine());
-            StartCoroutine(Table_4_OnUse3Coroutine());
-            StartCoroutine(Table_4_OnCollisionEnterCoroutine());
-            StartCoroutine(Table_4_OnCollisionStayCoroutine());
-            StartCoroutine(Table_4_OnCollisionExitCoroutine());
+            StartCoroutine(WatchLevelSwitch());
+            StartCoroutine(WatchActivation());
+            StartCoroutine(LogCorrectAnswers());
+            StartCoroutine(OnSceneStart_cfE1d_1());
+            StartCoroutine(IsDisabled_WHeDh_1());
+            StartCoroutine(IsDisabled_ePFSO_1());
+            StartCoroutine(IsDisabled_KZJV4_1());
+            StartCoroutine(Conditional_Pd3qa_1());
+            StartCoroutine(Conditional_P7G9k_1());
+            StartCoroutine(new ay(0) { lh = this });
+            StartCoroutine(QuestionLoop());
         }
         #endregion
     }

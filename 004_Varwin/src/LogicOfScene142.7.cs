@@ -134,17 +134,17 @@ namespace Varwin
             }
         }
 
-        private sealed partial class az : System.Collections.Generic.IEnumerator<object>, System.IDisposable, System.Collections.IEnumerator
+        private sealed partial class ay : System.Collections.Generic.IEnumerator<object>, System.IDisposable, System.Collections.IEnumerator
         {
-            private int lj;
-            private object lk;
-            public LogicOfScene142 ll;
-            private IBlocklyLogger lm;
+            private int lf;
+            private object lg;
+            public LogicOfScene142 lh;
+            private IBlocklyLogger li;
 
             [System.Diagnostics.DebuggerHiddenAttribute]
-            public az(int state)
+            public ay(int state)
             {
-                lj = state;
+                lf = state;
             }
 
             [System.Diagnostics.DebuggerHiddenAttribute]

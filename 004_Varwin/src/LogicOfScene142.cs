@@ -13,13 +13,11 @@ namespace Varwin
       private SceneLogic.LogicVariable Pravilno;
       private SceneLogic.LogicVariable vse_oranzhevie_provoda;
       private SceneLogic.LogicVariable uroven;
-      private SceneLogic.LogicVariable rozetka_1_DA;
       private SceneLogic.LogicVariable Vse_voprosi;
       private SceneLogic.LogicVariable obshchaya_liniya;
       private SceneLogic.LogicVariable nomer_aktivatsii;
       private SceneLogic.LogicVariable pervii_ne_aktivirovannii_provod;
       private SceneLogic.LogicVariable sostoyanie;
-      private SceneLogic.LogicVariable rozetka_1_NET;
       private SceneLogic.LogicVariable nomer_aktivatsii_fio;
       private SceneLogic.LogicVariable per_ne_ak_fio;
       private SceneLogic.LogicVariable oshibki;

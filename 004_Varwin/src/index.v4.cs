@@ -14,7 +14,7 @@ namespace Varwin
         /// Runs the two initializers side by side and finishes only after both have counted
         /// themselves down, so nothing after this coroutine sees half-set variables or questions.
         /// </summary>
-        private IEnumerator Start()
+        protected override IEnumerator PrepareScene()
         {
             // Each initializer adds one before it starts and takes one away as it ends; the wait
             // loop ends when this is back to zero.
