@@ -226,7 +226,7 @@ namespace Varwin
         /// <summary>Adds two numbers, null counting as 0; whole numbers stay whole.</summary>
         public static object Sum(object a, object b) =>
             a is null or int && b is null or int
-                ? (int)(a ?? 0) + (int)(b ?? 0)
+                ? (object)((int)(a ?? 0) + (int)(b ?? 0))
                 : Convert.ToDouble(a ?? 0, CultureInfo.InvariantCulture) + Convert.ToDouble(b ?? 0, CultureInfo.InvariantCulture);
     }
 
