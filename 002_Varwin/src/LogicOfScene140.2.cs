@@ -115,6 +115,19 @@ namespace Varwin
             StartCoroutine(Thread_13());
 
             #endregion
+            StartCoroutine(asd());
+            StartCoroutine(OnSceneStart());
+            StartCoroutine(WatchInteraction());
+            StartCoroutine(do_test());
+            StartCoroutine(BareWireQuestionLoop());
+            StartCoroutine(c18OE5lZu5J6Vs2xoWXJ());
+            StartCoroutine(LoopWhileTrue());
+            StartCoroutine(ReadyToWorkLoop());
+            StartCoroutine(Logic000());
+            StartCoroutine(_8738poluchenieobekta());
+            StartCoroutine(_3456stolknovenie());
+            StartCoroutine(new aw(0) { ly = this });
+            StartCoroutine(new ay(0) { mf = this });
         }
 
         protected override void Events()
