@@ -127,7 +127,7 @@ namespace Host
 
         internal static void Print(string who, string what)
         {
-            var line = string.Format(CultureInfo.InvariantCulture, "{0,5:0.0}  {1}  {2}", Frames.Time, who, what);
+            var line = string.Format(CultureInfo.InvariantCulture, "{0,5:0.0}  {1}  {2}", Frames.Time, who, what.Replace("\n", "\\n"));
             Lines.Add(line);
             if (Echo) Console.WriteLine(line);
         }
@@ -137,7 +137,7 @@ namespace Host
         public static string Describe(object value) => value switch
         {
             null => "null",
-            string s => "\"" + s.Replace("\n", "\\n") + "\"",
+            string s => "\"" + s + "\"",
             IList list => "[" + string.Join(", ", list.Cast<object>().Select(Describe)) + "]",
             Wrapper w => w.Name,
             _ => Text(value),

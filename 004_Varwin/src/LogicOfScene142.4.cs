@@ -53,9 +53,9 @@ namespace Varwin
             if (VCompare.NotEmpty(VCompare.NotEquals(vse_zelenie.Value.Count, 0)))
             {
                 bglog.Log("1JnUG}c{:RTas1j^:q%O");
-                // Index is nomer_dlya_zelenikh plus one, not nomer_dlya_zelenikh itself; the item
-                // is taken out of vse_zelenie before Activate.
-                VList.GetItem(vse_zelenie.Value, nomer_dlya_zelenikh.Value + 1, true).Activate();
+                // nomer_dlya_zelenikh counts from 1, so the list index is one less; the item is
+                // taken out of vse_zelenie before Activate.
+                VList.GetItem(vse_zelenie.Value, nomer_dlya_zelenikh.Value - 1, true).Activate();
             }
             BlocklyLogger.ExitScope(bglog);
             yield return true;
