@@ -8,9 +8,8 @@ using Host;
 using Varwin;
 using Varwin.Types.GlobalVariables_488d367fec44447eacbe450107318f74;
 
-const string usage = "usage: example (140|141|142) [child P C...] [type N TYPENAME] [hidden N...] " +
-    "[press|release|use|unuse|on|off N] [collide|part A B] [wait S] ...\n" +
-    "       example globals [set-string|set-float|set-bool K V] [get|contains|remove K] [clear] ...";
+const string usage = "usage: example (140|141|142) [child P C...|type N TYPENAME|hidden N...|" +
+    "press|release|use|unuse|on|off N|collide|part A B|wait S]... | example globals [set-string|set-float|set-bool K V|get|contains|remove K|clear]...";
 var scenes = new Dictionary<string, Type>
 {
     ["140"] = typeof(LogicOfScene140),
