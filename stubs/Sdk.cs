@@ -378,16 +378,13 @@ namespace Varwin
             }
             catch (Exception e)
             {
-                Report(e, gameObject);
+                Debug.LogError($"{gameObject.name}: {e.GetType().Name}: {e.Message}");
                 return default;
             }
         }
 
         public static void ExecuteActionWithTryCatch(Action action, GameObject gameObject) =>
             ExecuteFunctionWithTryCatch(() => { action(); return true; }, gameObject);
-
-        static void Report(Exception e, GameObject gameObject) =>
-            Debug.LogError($"{gameObject.name}: {e.GetType().Name}: {e.Message}");
     }
 
     [AttributeUsage(AttributeTargets.Method)]
