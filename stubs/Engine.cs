@@ -25,9 +25,7 @@ namespace UnityEngine
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
         {
             var copy = Instantiate(original, parent);
-            var transform = ((GameObject)(object)copy).transform;
-            transform.localPosition = position;
-            transform.localRotation = rotation;
+            ((GameObject)(object)copy).transform.localPosition = position;
             return copy;
         }
 
@@ -61,7 +59,6 @@ namespace UnityEngine
     {
         internal List<Transform> children = new List<Transform>();
         Transform parentTransform;
-        internal Quaternion localRotation;
         public Vector3 localPosition { get; set; }
         public Vector3 localScale { get; set; } = new Vector3(1, 1, 1);
 
