@@ -166,6 +166,7 @@ public class Scene140Tests
         var logic = Player.Start<LogicOfScene140>();
         Player.Wait(0.5);
 
+        Assert.True(logic.transform.Find("InputField3533").gameObject.activeSelf);
         var field = logic.transform.Find("InputField3533/HorizontalLayout/Input");
         Assert.Equal(48, field.Find("InputField/Text").GetComponent<UnityEngine.UI.Text>().fontSize);
         Assert.Equal("''", field.Find("Label").GetComponent<UnityEngine.UI.Text>().text);

@@ -50,6 +50,8 @@ public class Scene141Tests
         Player.Release(button);
         Player.Wait(1.2);
         Assert.EndsWith("58  text \"\"", Last(58));
+        var moves = Player.Lines.Where(l => l.EndsWith("pressed") || l.EndsWith("released")).Select(l => l.Substring(7));
+        Assert.Equal(new[] { $"{button}  pressed", $"{button}  released" }, moves);
     }
 
     [Theory]

@@ -41,15 +41,11 @@ namespace Varwin {
             yield break;
         }
         
-        /// <summary>
-        /// Despite its name, this handler presses control 53 instead of releasing it. It also
-        /// clears the panel rather than showing the hint.
-        /// </summary>
         private 
         System.Collections.IEnumerator ButtonReleasedHandler2(Wrapper sender) {
             IBlocklyLogger logger = BlocklyLogger.EnterScope("x^%a.Z~S%4*jId=ro!{S");
             logger.Log("1=JEPjuEw8Qm{*4*2@9b");
-            yield return StartCoroutine(Collection.Get(53).Press());
+            yield return StartCoroutine(Collection.Get(53).Release());
             logger.Log("Z[YsoS`8Q1IP*{~Sc99l");
             yield return new UnityEngine.WaitForSecondsRealtime(DynamicCast.ConvertToFloat(1) );
             logger.Log("[YuzqS-+ZM|8KM2UKa,^");
@@ -62,8 +58,7 @@ namespace Varwin {
         System.Collections.IEnumerator ButtonReleasedHandler3(Wrapper sender) {
             IBlocklyLogger logger = BlocklyLogger.EnterScope("$ba%t}-h/o)MEgP@=CLm");
             logger.Log("bB^0GT2p+;U1VMciz5B6");
-            // This undoes the press from ButtonReleasedHandler2 on the same control 53.
-            yield return StartCoroutine(Collection.Get(53).Release());
+            yield return StartCoroutine(Collection.Get(55).Release());
             logger.Log("qk@,EB29#meh9F=AUyD3");
             yield return new UnityEngine.WaitForSecondsRealtime(DynamicCast.ConvertToFloat(1) );
             logger.Log("K#0GgY2s%Rm_T=#e|..D");

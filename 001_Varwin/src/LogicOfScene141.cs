@@ -121,9 +121,7 @@ namespace Varwin
     {
       IBlocklyLogger blocklyLogger = BlocklyLogger.EnterScope("6DlNOAo[Ox-YQaCn__Y(", (string) null);
       blocklyLogger.Log("t7t]G3;D1a)-UqO:`qG@", (string) null);
-      // Handlers 2 and 3 both press the object at index 53, so either handler animates the same
-      // button.
-      dynamic button = (object) Collection.Get(53);
+      dynamic button = (object) Collection.Get(55);
       yield return StartCoroutine(button.Press());
       blocklyLogger.Log("(Sj]ILJJ3);XVlQJ,=OE", (string) null);
       float num = DynamicCast.ConvertToFloat((object) 1);

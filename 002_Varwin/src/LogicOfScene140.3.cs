@@ -104,9 +104,7 @@ namespace Varwin
                             break;
                     }
                     input_field3533.GetComponentInChildren<Image>().color = _9357background_color;
-                    // SetActive takes the flag itself, so the box is shown only when the flag is
-                    // true despite the name "hidden".
-                    input_field3533.SetActive(_1897hidden);
+                    input_field3533.SetActive(!_1897hidden);
                     input_field3533.name = "InputField3533";
                 }
                 yield return null;
