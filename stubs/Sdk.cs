@@ -61,7 +61,7 @@ namespace Varwin
         protected virtual void OnPlatformModeChangedToVr() { }
         protected virtual void OnPlatformModeChangedToDesktop() { }
 
-        public void Log(object message) => Player.Print("log", Player.Text(message));
+        public void Log(object message) => Debug.Log(message);
 
         public IEnumerator waitCoroutine(float seconds, bool realtime)
         {
@@ -311,7 +311,7 @@ namespace Varwin
 
     public static class NumberUtils
     {
-        public static float ToFloat(object value) => Convert.ToSingle(value, CultureInfo.InvariantCulture);
+        public static float ToFloat(object value) => DynamicCast.ConvertToFloat(value);
         public static int ToInt(object value) => Convert.ToInt32(value, CultureInfo.InvariantCulture);
         public static Color CreateColorFromRgb(int r, int g, int b, float alpha) => new Color(r / 255f, g / 255f, b / 255f, alpha);
     }
