@@ -3,6 +3,7 @@ using Host;
 using UnityEngine;
 using Varwin;
 using Xunit;
+using static Printed;
 
 public class Scene140Tests
 {
@@ -14,8 +15,6 @@ public class Scene140Tests
         Player.Start<LogicOfScene140>();
     }
 
-    static bool Saw(string text) => Player.Lines.Any(l => l.Contains(text));
-    static string[] TextsOn(int id) => Player.Lines.Where(l => l.Contains($"  {id}  text \"")).Select(l => l.Split('"')[1]).ToArray();
 
     static void Click(int id)
     {
@@ -156,7 +155,7 @@ public class Scene140Tests
         Player.Wait(0.3);
 
         Assert.Equal(new[] { "18280eec-439a-47f0-9b6a-d02b42d5923d" }, Player.ScenesRequested);
-        Assert.EndsWith("77  released", Player.Lines.Last(l => l.Contains("  77  ")));
+        Assert.EndsWith("77  released", Last(77));
     }
 
     [Fact]

@@ -2,6 +2,7 @@ using System.Linq;
 using Host;
 using Varwin;
 using Xunit;
+using static Printed;
 
 public class Scene141Tests
 {
@@ -12,8 +13,6 @@ public class Scene141Tests
         Player.Start<LogicOfScene141>();
     }
 
-    static bool Saw(string text) => Player.Lines.Any(l => l.Contains(text));
-    static string Last(int id) => Player.Lines.Last(l => l.Contains($"  {id}  "));
 
     static void UseBoth(int a, int b)
     {

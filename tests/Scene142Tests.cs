@@ -2,6 +2,7 @@ using System.Linq;
 using Host;
 using Varwin;
 using Xunit;
+using static Printed;
 
 public class Scene142Tests
 {
@@ -14,10 +15,8 @@ public class Scene142Tests
     }
 
     static void Start() => Player.Start<LogicOfScene142>();
-    static bool Saw(string text) => Player.Lines.Any(l => l.Contains(text));
     static bool Active(params int[] ids) => ids.All(id => Player.Get(id).IsActive());
     static bool Inactive(params int[] ids) => ids.All(id => !Player.Get(id).IsActive());
-    static string[] TextsOn(int id) => Player.Lines.Where(l => l.Contains($"  {id}  text \"")).Select(l => l.Split('"')[1]).ToArray();
 
     static void Zones(int line, params int[] zones)
     {
