@@ -181,5 +181,9 @@ public class Scene140Tests
         Player.Wait(0.5);
 
         Assert.Equal(2, Player.Lines.Count(l => l.Contains("error  Несуществующее имя объекта 'texttool'")));
+
+        // The signboard loop has run for several frames; its ObjectUse handler still runs once a use.
+        Player.Use(5);
+        Assert.Single(Player.Lines, l => l.Contains("Срабатывает, как будто бы свет погашен"));
     }
 }

@@ -158,6 +158,7 @@ namespace Varwin
                 #line hidden
                 IBlocklyLogger logger = Varwin.Blockly.BlocklyEventLogger.Instance.CreateLogger("__code__8738", "poluchenieobekta_object");
                 logger.StartBlock();
+                bool objectUseAdded = false;
 
                 while (true)
                 {
@@ -208,9 +209,10 @@ namespace Varwin
                     }
 
                     //СобытиеObjectUse
+                    if (!objectUseAdded)
                     {
-                        // A new handler is added to "ObjectUse" on every frame and none is
-                        // removed, so one event runs all handlers added so far.
+                        // The handler is added to "ObjectUse" on the first frame only, so one
+                        // event runs it once.
                         Action<string> handler = (@event) => 
                         {
                             Log(_8835sobytieobjectuse);
@@ -223,6 +225,7 @@ namespace Varwin
                             Log(_9243cuhcusvenierabrali);
                         };
                         EventContainer.Instance.AddListener<string>("ObjectUse", handler);
+                        objectUseAdded = true;
                     }
 
                     yield return null;
@@ -244,6 +247,7 @@ namespace Varwin
                 #line hidden
                 IBlocklyLogger logger = Varwin.Blockly.BlocklyEventLogger.Instance.CreateLogger("__code__3456", "stolknovenie_okbith1");
                 logger.StartBlock();
+                bool triggerAdded = false;
 
                 while (true)
                 {
@@ -268,9 +272,10 @@ namespace Varwin
                                 }
 
                                 //Не срабатывать
+                                if (!triggerAdded)
                                 {
-                                    // A new "OnTriggerEnter" handler is added on each pass, so one
-                                    // trigger event runs every copy.
+                                    // The "OnTriggerEnter" handler is added on the first pass only,
+                                    // so one trigger event runs it once.
                                     Action<string> handler = (@event) => 
                                     {
                                         Debug.Log("mama");
@@ -289,6 +294,7 @@ namespace Varwin
                                         Destroy(gameObject, NumberUtils.ToFloat((float)3));
                                     };
                                     EventContainer.Instance.AddListener<string>("OnTriggerEnter", handler);
+                                    triggerAdded = true;
                                 }
 
                                 //Цикл

@@ -50,6 +50,7 @@ namespace Varwin
         private IEnumerator do_test()
         {
             IBlocklyLogger ____currentLogScope = BlocklyLogger.EnterScope("3$>i#U()f|bCwn)oHf,[");
+            BlocklyLogger.ExitScope(____currentLogScope);
             yield break;
         }
     }
