@@ -1,7 +1,7 @@
 namespace Varwin
 {
     /// <summary>
-    /// The blocks' own variables that LogicOfScene140.3.cs reads: the names of the scene objects it looks
+    /// The blocks' own variables that LogicOfScene140.EngineStart.cs reads: the names of the scene objects it looks
     /// up, as its error messages quote them, and flags and texts that start at their type's default.
     /// </summary>
     public partial class LogicOfScene140 : SceneLogic
