@@ -17,9 +17,9 @@ namespace Varwin
     public partial class LogicOfScene141 : SceneLogic
     {
         /// <summary>
-        /// Скрипт "OnCanTake"
+        /// Скрипт "GroundInToSocketLoop"
         /// </summary>
-        private IEnumerator OnCanTake()
+        private IEnumerator GroundInToSocketLoop()
         {
             IBlocklyLogger _logger = BlocklyLogger.EnterScope("5B1[tXJ.Sdk[1G#1po{H");
             _logger.Log("5L|Ln+rSLje+*td}cp~U");

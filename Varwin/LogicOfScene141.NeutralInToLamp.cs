@@ -19,7 +19,7 @@ namespace Varwin
         /// Coroutine that polls every frame and never ends on its own; it stops only when the
         /// caller stops it or the scene unloads, which also disposes the logger scope.
         /// </summary>
-        private IEnumerator<object> Method_3(object param)
+        private IEnumerator<object> NeutralInToLampLoop(object param)
         {
             using (var _varwin_logger = BlocklyLogger.EnterScope("rRgI6b.RojU:D`Oi(Y71"))
             {

@@ -19,40 +19,39 @@ namespace Varwin
         /// Coroutine polled once per frame; the loop never ends, so it runs until the coroutine is
         /// stopped or its owner is destroyed.
         /// </summary>
-        private IEnumerator CheckInputsLoop()
+        private IEnumerator NeutralInToSocketLoop()
         {
-            IBlocklyLogger mc;
-            mc = BlocklyLogger.EnterScope("{_k6vnL[o@}sae([hBmS");
-            mc.Log("Tw:GtU,`(-xk0_ajuAY+");
+            IBlocklyLogger logger = BlocklyLogger.EnterScope("{_k6vnL[o@}sae([hBmS");
+            logger.Log("Tw:GtU,`(-xk0_ajuAY+");
             while (true) {
-                mc.Log("_Iue2TXx^d!mF,FEO;{}");
+                logger.Log("_Iue2TXx^d!mF,FEO;{}");
                 if (VCompare.NotEmpty(Collection.Get(34).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour>().IsUsing())) {
-                    mc.Log("oXuQs@df7%aB[!NneprP");
+                    logger.Log("oXuQs@df7%aB[!NneprP");
                     // Values only latch upward here; releasing either object does not clear them,
                     // only the reset after the delay does.
                     Sf_N_in.Value = 150;
                 }
-                mc.Log("a3xByZ{4.fE$P!Y*v4Pl");
+                logger.Log("a3xByZ{4.fE$P!Y*v4Pl");
                 if (VCompare.NotEmpty(Collection.Get(30).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.InteractionBehaviour>().IsUsing())) {
-                    mc.Log("l1$kN}kxZaepXM)PK}IN");
+                    logger.Log("l1$kN}kxZaepXM)PK}IN");
                     Sf_N_roz.Value = 6;
                 }
-                mc.Log("xlo0~htNg^8LwF5;GHM(");
+                logger.Log("xlo0~htNg^8LwF5;GHM(");
                 // Fires only when both were set: 150 + 6 = 156. Either alone gives 150 or 6, so
                 // nothing happens.
                 if (VCompare.NotEmpty(VCompare.Equals(VMath.Sum(Sf_N_in.Value, Sf_N_roz.Value), 156))) {
-                    mc.Log("w^}1Ga!Xr_kW9p0FqUq|");
+                    logger.Log("w^}1Ga!Xr_kW9p0FqUq|");
                     Collection.Get(14).Activate();
-                    mc.Log("0pQ`I,U3nd1ZAjWIMcQ*");
+                    logger.Log("0pQ`I,U3nd1ZAjWIMcQ*");
                     ((dynamic)Collection.Get(72)).Play();
-                    mc.Log("%B6tJFr+kQOH,U2T*9z.");
+                    logger.Log("%B6tJFr+kQOH,U2T*9z.");
                     // Realtime wait, so the one second passes even if time scale is zero.
                     yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat(1));
-                    mc.Log("WJ`Zf{|x%P6?ytD~E35$");
+                    logger.Log("WJ`Zf{|x%P6?ytD~E35$");
                     // Both values are zeroed after the delay; while they stay set, the sum check
                     // would fire again.
                     Sf_N_in.Value = 0;
-                    mc.Log("()mw0X8N!=B~P3A^Ak!}");
+                    logger.Log("()mw0X8N!=B~P3A^Ak!}");
                     Sf_N_roz.Value = 0;
                 }
                 yield return null;

@@ -10,7 +10,7 @@ namespace Varwin
         /// Coroutine run once per frame: each pass checks both controls, then yields null; it never
         /// exits on its own, so it runs until the coroutine is stopped.
         /// </summary>
-        public IEnumerator CheckSwitchesLoop()
+        public IEnumerator PhaseInToSwitchLoop()
         {
             var logger = BlocklyLogger.EnterScope("@8g@B~n4dBb8FP{.=U(Z");
             logger.Log("/KuMg=(~?Kc=juo5WZ0l");

@@ -68,19 +68,19 @@ namespace Varwin
             // Each block runs as its own coroutine. They are all started in the same frame and
             // nothing here waits for one to finish before the next starts.
             StartCoroutine(SetInstallationVariables());
-            StartCoroutine(PluginProvider_OnJumpout());
-            StartCoroutine(OnCanTake());
-            StartCoroutine(SetObjectActive());
-            StartCoroutine(Method_3(null));
-            StartCoroutine(SetObjectColorAttr_1());
-            StartCoroutine(CheckSwitchesLoop());
+            StartCoroutine(EmptyBlock1());
+            StartCoroutine(GroundInToSocketLoop());
+            StartCoroutine(EmptyBlock2());
+            StartCoroutine(NeutralInToLampLoop(null));
+            StartCoroutine(EmptyBlock3());
+            StartCoroutine(PhaseInToSwitchLoop());
             StartCoroutine(killEvent(null));
-            StartCoroutine(SetObjectColorAttr_4());
-            StartCoroutine(new at(0) { lx = this });
-            StartCoroutine(SetObjectColorAttr_6());
-            StartCoroutine(CheckInputsLoop());
-            StartCoroutine(ScenarioControllerCourutine());
-            StartCoroutine(BlocklyCoroutine());
+            StartCoroutine(EmptyBlock4());
+            StartCoroutine(new WrongPhaseInToLampLoop(0) { scene141 = this });
+            StartCoroutine(EmptyBlock5());
+            StartCoroutine(NeutralInToSocketLoop());
+            StartCoroutine(WrongNeutralInToSwitchLoop());
+            StartCoroutine(ExitButtonLoop());
         }
 
         /// <summary>
@@ -201,31 +201,31 @@ namespace Varwin
         /// This and the other static blocks only open and close an empty logger scope and then
         /// yield once.
         /// </summary>
-        internal static IEnumerator PluginProvider_OnJumpout()
+        internal static IEnumerator EmptyBlock1()
         {
             BlocklyLogger.ExitScope(BlocklyLogger.EnterScope("=^F_qYA=;A^zl0-R:b%4"));
             yield return null;
         }
 
-        internal static IEnumerator SetObjectActive()
+        internal static IEnumerator EmptyBlock2()
         {
             BlocklyLogger.ExitScope(BlocklyLogger.EnterScope("D?(IVMX/1+38SmsgJ8`0"));
             yield return null;
         }
 
-        internal static IEnumerator SetObjectColorAttr_1()
+        internal static IEnumerator EmptyBlock3()
         {
             BlocklyLogger.ExitScope(BlocklyLogger.EnterScope("Z4K{K9k901c4,7g}Tq?H"));
             yield return null;
         }
 
-        internal static IEnumerator SetObjectColorAttr_4()
+        internal static IEnumerator EmptyBlock4()
         {
             BlocklyLogger.ExitScope(BlocklyLogger.EnterScope("6~i1:KCu%E{N{_WqVtM/"));
             yield return null;
         }
 
-        internal static IEnumerator SetObjectColorAttr_6()
+        internal static IEnumerator EmptyBlock5()
         {
             BlocklyLogger.ExitScope(BlocklyLogger.EnterScope("@@RnU{uOFKZ?8|{51OUa"));
             yield return null;

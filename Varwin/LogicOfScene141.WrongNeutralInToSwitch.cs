@@ -19,7 +19,7 @@ namespace Varwin
         /// Runs one check per frame for the life of the coroutine; the loop has no exit, so it
         /// stops only when the coroutine is stopped.
         /// </summary>
-        private IEnumerator ScenarioControllerCourutine()
+        private IEnumerator WrongNeutralInToSwitchLoop()
         {
             IBlocklyLogger logger = BlocklyLogger.EnterScope("7z[@UABoUH[@r_gJJ?w;");
             logger.Log("B*28O?yLz%@]0CIe/e/*");
