@@ -23,7 +23,7 @@ namespace Varwin
 		/// Polled once per frame forever; fires only while object 50 is being used and test equals
 		/// 1, so incrementing test afterwards keeps the step from repeating.
 		/// </summary>
-		private System.Collections.Generic.IEnumerator<object> c18OE5lZu5J6Vs2xoWXJ()
+		private System.Collections.Generic.IEnumerator<object> BareWireAnswerLoop()
 		{
 			IBlocklyLogger logger = BlocklyLogger.EnterScope(@"K71[m4Z+U#L/0=*2m9fS");
 			logger.Log(@"6uUo/o.nL`FzXu]l|~$q");

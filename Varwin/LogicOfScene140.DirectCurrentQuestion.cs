@@ -18,7 +18,7 @@ namespace Varwin
 		/// Runs forever, checking once per frame; each pass where object 52 is in use and test
 		/// equals 2 runs the steps once.
 		/// </summary>
-		System.Collections.IEnumerator LoopWhileTrue()
+		System.Collections.IEnumerator DirectCurrentQuestionLoop()
 		{
 			IBlocklyLogger logger = BlocklyLogger.EnterScope("wui8Jk)3GX`9@t8-LLb+");			logger.Log("dmK.j{8HKxCKRtZ(tevd");			while (true)
 			{

@@ -27,15 +27,15 @@ namespace Varwin
         /// reports pressed, then loads a scene and waits for object 77's Release coroutine. The
         /// state starts at whatever the constructor is given; only 0 begins a fresh run.
         /// </summary>
-        private sealed class aw : System.Collections.Generic.IEnumerator<object>, System.IDisposable, System.Collections.IEnumerator
+        private sealed class ExitButtonLoop : System.Collections.Generic.IEnumerator<object>, System.IDisposable, System.Collections.IEnumerator
         {
             private int state;
             private object current;
-            public LogicOfScene140 ly;
+            public LogicOfScene140 logic;
             private IBlocklyLogger logger;
             
             [System.Diagnostics.DebuggerHiddenAttribute()]
-            public aw(int state)
+            public ExitButtonLoop(int state)
             {
                 this.state = state;
             }
@@ -50,7 +50,6 @@ namespace Varwin
             
             bool System.Collections.IEnumerator.MoveNext()
             {
-                LogicOfScene140 logic = this.ly;
                 switch (this.state)
                 {
                     case 0:
@@ -134,15 +133,15 @@ namespace Varwin
         /// Coroutine polling each frame for object 52 being used while test equals 0; when both
         /// hold it hides 52, shows 48 and 50, and types a question on 47.
         /// </summary>
-        private sealed class ay : System.Collections.Generic.IEnumerator<object>, System.IDisposable, System.Collections.IEnumerator
+        private sealed class WorkClothesQuestionLoop : System.Collections.Generic.IEnumerator<object>, System.IDisposable, System.Collections.IEnumerator
         {
             private int state;
             private object current;
-            public LogicOfScene140 mf;
+            public LogicOfScene140 logic;
             private IBlocklyLogger logger;
             
             [System.Diagnostics.DebuggerHiddenAttribute()]
-            public ay(int state)
+            public WorkClothesQuestionLoop(int state)
             {
                 this.state = state;
             }
@@ -154,7 +153,6 @@ namespace Varwin
             
             bool System.Collections.IEnumerator.MoveNext()
             {
-                LogicOfScene140 logic = this.mf;
                 switch (this.state)
                 {
                     case 0:

@@ -25,7 +25,7 @@ namespace Varwin
         /// Runs for the life of the scene and polls both switches once per frame. Object 26 is the
         /// shown switch while power is on, and 39 while it is off.
         /// </summary>
-        IEnumerator asd()
+        IEnumerator PowerSwitchLoop()
         {
             var logger = BlocklyLogger.EnterScope("4AB2F8CCDDEAB7BEFA8F");
             /*1:Файл: Активность, На запуске*/

@@ -35,7 +35,7 @@ namespace Varwin
                     logger.Log(":/{R$(5Z$M9/c=5b0eG]");
                     Collection.Get(50).Deactivate();
                     logger.Log("HcAVw7?!]s9NH[OKpldt");
-                    // Setting test to 4 hands control to Logic000, which only reacts to object 52
+                    // Setting test to 4 hands control to FinishQuizLoop, which only reacts to object 52
                     // once this step is reached.
                     test.Value = VMath.Sum(test.Value, 1);
                 }
@@ -47,7 +47,7 @@ namespace Varwin
         /// Never advances test, so while 52 is in use at step 4 it deactivates the same objects on
         /// every frame.
         /// </summary>
-        private IEnumerator Logic000()
+        private IEnumerator FinishQuizLoop()
         {
             IBlocklyLogger logger = BlocklyLogger.EnterScope("lw3C1uvr0vFo3$5Tt8X}");
             logger.Log("(WxxPqPYEKU32CJ*!c?3");

@@ -115,19 +115,19 @@ namespace Varwin
             StartCoroutine(Thread_13());
 
             #endregion
-            StartCoroutine(asd());
+            StartCoroutine(PowerSwitchLoop());
             StartCoroutine(OnSceneStart());
-            StartCoroutine(WatchInteraction());
+            StartCoroutine(WorkClothesAnswerLoop());
             StartCoroutine(do_test());
             StartCoroutine(BareWireQuestionLoop());
-            StartCoroutine(c18OE5lZu5J6Vs2xoWXJ());
-            StartCoroutine(LoopWhileTrue());
+            StartCoroutine(BareWireAnswerLoop());
+            StartCoroutine(DirectCurrentQuestionLoop());
             StartCoroutine(ReadyToWorkLoop());
-            StartCoroutine(Logic000());
+            StartCoroutine(FinishQuizLoop());
             StartCoroutine(_8738poluchenieobekta());
             StartCoroutine(_3456stolknovenie());
-            StartCoroutine(new aw(0) { ly = this });
-            StartCoroutine(new ay(0) { mf = this });
+            StartCoroutine(new ExitButtonLoop(0) { logic = this });
+            StartCoroutine(new WorkClothesQuestionLoop(0) { logic = this });
         }
 
         protected override void Events()

@@ -13,7 +13,7 @@ namespace Varwin
         /// Polls once per frame for the life of the coroutine; the completion branch is gated by
         /// test being 0, so it runs at most once unless test is reset elsewhere.
         /// </summary>
-        private IEnumerator WatchInteraction()
+        private IEnumerator WorkClothesAnswerLoop()
         {
             IBlocklyLogger ____currentLogScope = BlocklyLogger.EnterScope("jN*HfO.bdlHXrXP[!v4p");
             ____currentLogScope.Log("{cbX4(x}lxanwpOK7a@$");
