@@ -55,7 +55,7 @@ namespace Varwin
         /// <summary>
         /// Starts the sound only after its loop option is set, so playback begins already looping.
         /// </summary>
-        private IEnumerator OnSceneStart_cfE1d_1()
+        private IEnumerator OnSceneStart()
         {
             var logger = BlocklyLogger.EnterScope("OKc6cs7Ebuwd9+2BF]yT");
             logger.Log("3h1a:W,VFh}7$eB5Q0@U");
@@ -69,7 +69,7 @@ namespace Varwin
             yield return null;
         }
 
-        private IEnumerator IsDisabled_WHeDh_1()
+        private IEnumerator AddPointWhen120Shows()
         {
             var logger = BlocklyLogger.EnterScope("rk!R46uj/E.{kEZlk!L~");
             logger.Log("LRZAAH_8w/6XyE-3J!sf");
@@ -83,7 +83,7 @@ namespace Varwin
             yield return null;
         }
 
-        private IEnumerator IsDisabled_ePFSO_1()
+        private IEnumerator AddPointWhen226Shows()
         {
             var logger = BlocklyLogger.EnterScope("3!(K1r}8/[V~Ow`9^^Wz");
             logger.Log(")2WNdS%IQy(%(p:Jp)?8");
@@ -96,7 +96,7 @@ namespace Varwin
             yield return null;
         }
 
-        private IEnumerator IsDisabled_KZJV4_1()
+        private IEnumerator AddPointWhen96Shows()
         {
             var logger = BlocklyLogger.EnterScope("oSXKNNuNWq9^JbD)J){4");
             logger.Log("VIY2DT}u6zz=3a@_i4r{");
@@ -109,7 +109,7 @@ namespace Varwin
             yield return null;
         }
 
-        internal static IEnumerator Conditional_Pd3qa_1()
+        internal static IEnumerator DiscardedCondition()
         {
             var logger = BlocklyLogger.EnterScope("7*~yYY9`]5}(Y6Oy8AmF");
             logger.Log("TNNO]}/x(=k.$hvpLZ;m");
@@ -120,7 +120,7 @@ namespace Varwin
             yield return null;
         }
 
-        internal static IEnumerator Conditional_P7G9k_1()
+        internal static IEnumerator LogZeroEqualsZero()
         {
             var logger = BlocklyLogger.EnterScope("5:z}h|HIe`B$E$|Gma3i");
             logger.Log("wITF)T+]G`6wW~,6h:I4");

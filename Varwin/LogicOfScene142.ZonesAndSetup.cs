@@ -134,18 +134,18 @@ namespace Varwin
 
             vse_fiolotovie.ValueChanged += OnValueChanged__vse_fiolotovie;
 
-            // Each Table_4 coroutine runs independently, so the order in which they start does not
+            // Each coroutine runs independently, so the order in which they start does not
             // order their later work.
             StartCoroutine(WatchLevelSwitch());
             StartCoroutine(WatchActivation());
             StartCoroutine(LogCorrectAnswers());
-            StartCoroutine(OnSceneStart_cfE1d_1());
-            StartCoroutine(IsDisabled_WHeDh_1());
-            StartCoroutine(IsDisabled_ePFSO_1());
-            StartCoroutine(IsDisabled_KZJV4_1());
-            StartCoroutine(Conditional_Pd3qa_1());
-            StartCoroutine(Conditional_P7G9k_1());
-            StartCoroutine(new ay(0) { lh = this });
+            StartCoroutine(OnSceneStart());
+            StartCoroutine(AddPointWhen120Shows());
+            StartCoroutine(AddPointWhen226Shows());
+            StartCoroutine(AddPointWhen96Shows());
+            StartCoroutine(DiscardedCondition());
+            StartCoroutine(LogZeroEqualsZero());
+            StartCoroutine(new ResultLoop(0) { owner = this });
             StartCoroutine(QuestionLoop());
         }
         #endregion
