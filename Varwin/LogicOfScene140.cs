@@ -109,7 +109,7 @@ namespace Varwin
             // hit.
             red_1.Value = VMath.Sum(red_1.Value, 1);
             logger.Log("?Pt5xemZ=)a(hb]io}AV");
-            UnityEngine.Debug.Log(((object)(red_1.Value)));
+            UnityEngine.Debug.Log(red_1.Value);
             BlocklyLogger.ExitScope(logger);
             yield return true;
         }
@@ -127,7 +127,7 @@ namespace Varwin
             logger.Log("I-43Jxwf9?78cHHcJw_4");
             red_2.Value = VMath.Sum(red_2.Value, 1);
             logger.Log("5McAD+(c{3owaxi836m#");
-            UnityEngine.Debug.Log(((object)(red_2.Value)));
+            UnityEngine.Debug.Log(red_2.Value);
             BlocklyLogger.ExitScope(logger);
             yield return true;
         }
@@ -145,7 +145,7 @@ namespace Varwin
             logger.Log("KbQB.d2q)E{+?-Q7-yM!");
             blue_1.Value = VMath.Sum(blue_1.Value, 1);
             logger.Log("HZ]KVVZG=Rrv.K8I3CD{");
-            UnityEngine.Debug.Log(((object)(blue_1.Value)));
+            UnityEngine.Debug.Log(blue_1.Value);
             BlocklyLogger.ExitScope(logger);
             yield return true;
         }
@@ -163,7 +163,7 @@ namespace Varwin
             logger.Log("i)o}p`8*XUyaEHK]!RY)");
             blue_2.Value = VMath.Sum(blue_2.Value, 1);
             logger.Log("W[?PA4vL6,gX|?(reS:,");
-            UnityEngine.Debug.Log(((object)(blue_2.Value)));
+            UnityEngine.Debug.Log(blue_2.Value);
             BlocklyLogger.ExitScope(logger);
             yield return true;
         }
@@ -181,7 +181,7 @@ namespace Varwin
             // identified.
             UnityEngine.Debug.Log("zona_alarm");
             logger.Log("9*!]=EI0tf3QZ8]Ic2Sz");
-            UnityEngine.Debug.Log(((object)(zona_alarm.Value)));
+            UnityEngine.Debug.Log(zona_alarm.Value);
             BlocklyLogger.ExitScope(logger);
             yield return true;
         }
@@ -195,7 +195,7 @@ namespace Varwin
             logger.Log("mW+[IFOJ49mguhPa610,");
             UnityEngine.Debug.Log("zona_alarm");
             logger.Log("yj|oz+*h^~V9kzB5`ngv");
-            UnityEngine.Debug.Log(((object)(zona_alarm.Value)));
+            UnityEngine.Debug.Log(zona_alarm.Value);
             BlocklyLogger.ExitScope(logger);
             yield return true;
         }
@@ -209,7 +209,7 @@ namespace Varwin
             logger.Log("*ZkMff,PXA4z,Altvctt");
             UnityEngine.Debug.Log("zona_alarm");
             logger.Log("C?_e|4HIOpb%fOS)3DJV");
-            UnityEngine.Debug.Log(((object)(zona_alarm.Value)));
+            UnityEngine.Debug.Log(zona_alarm.Value);
             BlocklyLogger.ExitScope(logger);
             yield return true;
         }
@@ -223,7 +223,7 @@ namespace Varwin
             logger.Log(":KvSi,F%i7dP7/_/~XX{");
             UnityEngine.Debug.Log("zona_alarm");
             logger.Log("R0#g6J)/Kq!7;NIJPQSS");
-            UnityEngine.Debug.Log(((object)(zona_alarm.Value)));
+            UnityEngine.Debug.Log(zona_alarm.Value);
             BlocklyLogger.ExitScope(logger);
             yield return true;
         }

@@ -28,7 +28,7 @@ namespace Varwin
             while (true)
             {
                 _logger.Log("1A,+zV}iC.^r^%073}R_");
-                if (VCompare.NotEmpty(((dynamic)Collection.Get((int)36).GetBehaviour<InteractionBehaviour>()).IsUsing()))
+                if (VCompare.NotEmpty(((dynamic)Collection.Get(36).GetBehaviour<InteractionBehaviour>()).IsUsing()))
                 {
                     _logger.Log("ZrC2:Tcm]h#fTz,4g]#a");
                     Sf_G_in.Value = 1;
@@ -36,7 +36,7 @@ namespace Varwin
                     Debug.Log(Sf_G_in.Value);
                 }
                 _logger.Log("RO3bgud8L9/|g$p^N,/C");
-                if (VCompare.NotEmpty(((dynamic)Collection.Get((int)32).GetBehaviour<InteractionBehaviour>()).IsUsing()))
+                if (VCompare.NotEmpty(((dynamic)Collection.Get(32).GetBehaviour<InteractionBehaviour>()).IsUsing()))
                 {
                     _logger.Log("h~!*7eMIUn+_Ue%)pT.`");
                     Sf_G_roz.Value = 2;
@@ -49,9 +49,9 @@ namespace Varwin
                 if (VCompare.NotEmpty(VCompare.Equals(VMath.Sum(Sf_G_in.Value, Sf_G_roz.Value), 3)))
                 {
                     _logger.Log("4)hR?[h$3Top@+_OEIyc");
-                    Collection.Get((int)24).Activate();
+                    Collection.Get(24).Activate();
                     _logger.Log("Ah2H02uhQ]5k]m-s~?Tc");
-                    ((dynamic)Collection.Get((int)72)).Play();
+                    ((dynamic)Collection.Get(72)).Play();
                     _logger.Log("]kfe[QK?$LK7x,}.!Pcz");
                     // Realtime wait, so the one-second pause is not stretched or frozen by
                     // Time.timeScale; the loop and its checks are suspended meanwhile.

@@ -23,51 +23,51 @@ namespace Varwin
         [CodeBlock(210, 487, "killEvent", "tsl7+`)-k6%W)Wgv.cw(")]
         public IEnumerator killEvent(object catchedObj)
         {
-            IBlocklyLogger logger = BlocklyLogger.EnterScope("`72ZFJOmw,[ErS*k^g##");
-            logger.Log("FmOA{5wRSd:VmRwqYK_k");
+            IBlocklyLogger BlocklyFlowUtilsLocalVarStorage = BlocklyLogger.EnterScope("`72ZFJOmw,[ErS*k^g##");
+            BlocklyFlowUtilsLocalVarStorage.Log("FmOA{5wRSd:VmRwqYK_k");
             while (true)
             {
-                logger.Log("+e1)!^!1a}0XuIzRT0Ur");
+                BlocklyFlowUtilsLocalVarStorage.Log("+e1)!^!1a}0XuIzRT0Ur");
                 // Each use check overwrites the value with the same constant. Holding the object
                 // across several frames therefore changes nothing, and only the reset clears it.
                 if (VCompare.NotEmpty(VCompare.IsUsing(Collection.Get(27).GetBehaviour<InteractionBehaviour>())))
                 {
-                    logger.Log("kkH4dzNtrH=;TLPu%^+N");
-                    Sf_L_lamp.Value = (Convert.ToInt32("110"));
-                    logger.Log("~R0-{$_vP(Dn9xl3Ij%H");
+                    BlocklyFlowUtilsLocalVarStorage.Log("kkH4dzNtrH=;TLPu%^+N");
+                    Sf_L_lamp.Value = 110;
+                    BlocklyFlowUtilsLocalVarStorage.Log("~R0-{$_vP(Dn9xl3Ij%H");
                     UnityEngine.Debug.Log(Sf_L_lamp.Value);
                 }
-                logger.Log("bCBfNn*8^[]BuU*Nx)WR");
+                BlocklyFlowUtilsLocalVarStorage.Log("bCBfNn*8^[]BuU*Nx)WR");
                 if (VCompare.NotEmpty(VCompare.IsUsing(Collection.Get(42).GetBehaviour<InteractionBehaviour>())))
                 {
-                    logger.Log("9NWPG{4PO5}c$bu2(R:m");
-                    Sf_N_switch.Value = (Convert.ToInt32("120"));
-                    logger.Log("o2%=4!D#%*C$ZzFwO_Wz");
+                    BlocklyFlowUtilsLocalVarStorage.Log("9NWPG{4PO5}c$bu2(R:m");
+                    Sf_N_switch.Value = 120;
+                    BlocklyFlowUtilsLocalVarStorage.Log("o2%=4!D#%*C$ZzFwO_Wz");
                     UnityEngine.Debug.Log(Sf_N_switch.Value);
                 }
-                logger.Log("j1oYvsmtknYOb03Ay-Ip");
+                BlocklyFlowUtilsLocalVarStorage.Log("j1oYvsmtknYOb03Ay-Ip");
                 // The sum is 230 only when the lamp holds 110 and the switch holds 120 (110 +
                 // 120), so both must have been used since the last reset. Changing either constant
                 // means changing this total too.
-                if (VCompare.NotEmpty(VCompare.Equals(VMath.Sum((Sf_L_lamp.Value), (Sf_N_switch.Value)), (Convert.ToInt32("230")))))
+                if (VCompare.NotEmpty(VCompare.Equals(VMath.Sum(Sf_L_lamp.Value, Sf_N_switch.Value), 230)))
                 {
-                    logger.Log("k;?SklnFX2o@_[-)*:=s");
+                    BlocklyFlowUtilsLocalVarStorage.Log("k;?SklnFX2o@_[-)*:=s");
                     Collection.Get(16).Activate();
-                    logger.Log("O~I*%Vv}A%(N^Nb1JK7+");
+                    BlocklyFlowUtilsLocalVarStorage.Log("O~I*%Vv}A%(N^Nb1JK7+");
                     ((dynamic)Collection.Get(72)).Play();
-                    logger.Log("d,8dUhaxsDrOoE.{v:xy");
+                    BlocklyFlowUtilsLocalVarStorage.Log("d,8dUhaxsDrOoE.{v:xy");
                     // The reset waits one real-time second, so Time.timeScale has no effect on it.
                     // The loop is suspended during this wait, so use checks pause for that second.
-                    yield return new WaitForSecondsRealtime((float)DynamicCast.ConvertToFloat((Convert.ToInt32("1"))));
-                    logger.Log("}Txm@H_bBR^g~hePZ$Gm");
+                    yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat(1));
+                    BlocklyFlowUtilsLocalVarStorage.Log("}Txm@H_bBR^g~hePZ$Gm");
                     // Both values return to 0 so the sum drops below 230. Without this, the effect
                     // and sound would fire again on every later frame.
-                    Sf_L_lamp.Value = (Convert.ToInt32("0"));
-                    logger.Log("thgKhguCHycA%2YmhhrC");
-                    Sf_N_switch.Value = (Convert.ToInt32("0"));
-                    logger.Log("j.=-m]s2f8*P}Pa)I=q?");
+                    Sf_L_lamp.Value = 0;
+                    BlocklyFlowUtilsLocalVarStorage.Log("thgKhguCHycA%2YmhhrC");
+                    Sf_N_switch.Value = 0;
+                    BlocklyFlowUtilsLocalVarStorage.Log("j.=-m]s2f8*P}Pa)I=q?");
                     UnityEngine.Debug.Log(Sf_L_lamp.Value);
-                    logger.Log("Qi`A?NUTS_9PDH:64olW");
+                    BlocklyFlowUtilsLocalVarStorage.Log("Qi`A?NUTS_9PDH:64olW");
                     UnityEngine.Debug.Log(Sf_N_switch.Value);
                 }
                 // Yielding once per frame keeps the endless loop from blocking Unity's main

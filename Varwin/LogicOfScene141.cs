@@ -19,57 +19,57 @@ namespace Varwin
     /// </summary>
     private System.Collections.IEnumerator OnValueChanged__Sf_G_in(object oldValue, object newValue)
     {
-      yield return (object) true;
+      yield return true;
     }
 
     private System.Collections.IEnumerator OnValueChanged__Sf_N_in(object oldValue, object newValue)
     {
-      yield return (object) true;
+      yield return true;
     }
 
     private System.Collections.IEnumerator OnValueChanged__Sf_L_in(object oldValue, object newValue)
     {
-      yield return (object) true;
+      yield return true;
     }
 
     private System.Collections.IEnumerator OnValueChanged__Sf_L_lamp(object oldValue, object newValue)
     {
-      yield return (object) true;
+      yield return true;
     }
 
     private System.Collections.IEnumerator OnValueChanged__Sf_G_roz(object oldValue, object newValue)
     {
-      yield return (object) true;
+      yield return true;
     }
 
     private System.Collections.IEnumerator OnValueChanged__Sf_N_lamp(object oldValue, object newValue)
     {
-      yield return (object) true;
+      yield return true;
     }
 
     private System.Collections.IEnumerator OnValueChanged__Sf_L_switch(object oldValue, object newValue)
     {
-      yield return (object) true;
+      yield return true;
     }
 
     private System.Collections.IEnumerator OnValueChanged__Sf_L_roz(object oldValue, object newValue)
     {
-      yield return (object) true;
+      yield return true;
     }
 
     private System.Collections.IEnumerator OnValueChanged__Sf_N_switch(object oldValue, object newValue)
     {
-      yield return (object) true;
+      yield return true;
     }
 
     private System.Collections.IEnumerator OnValueChanged__Sf_N_roz(object oldValue, object newValue)
     {
-      yield return (object) true;
+      yield return true;
     }
 
     private System.Collections.IEnumerator OnValueChanged__WRONG(object oldValue, object newValue)
     {
-      yield return (object) true;
+      yield return true;
     }
 
     /// <summary>

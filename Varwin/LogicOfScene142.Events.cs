@@ -75,7 +75,7 @@ namespace Varwin
             logger.Log("LRZAAH_8w/6XyE-3J!sf");
             // WaitWhile resumes once the lambda returns false, so the point is added on the first
             // frame object 120 is no longer inactive, not when it becomes inactive.
-            yield return new WaitWhile((Func<bool>) (() => DynamicCast.ConvertToBoolean(Collection.Get(Id: 120).IsInactive())));
+            yield return new WaitWhile(() => DynamicCast.ConvertToBoolean(Collection.Get(Id: 120).IsInactive()));
             logger.Log("^QRu!G-^W8G-T]#@eC/~");
             /* variable setter Pravilno set Pravilno Change */
             Pravilno.Value = VMath.Sum(Pravilno.Value, 1);
@@ -88,7 +88,7 @@ namespace Varwin
             var logger = BlocklyLogger.EnterScope("3!(K1r}8/[V~Ow`9^^Wz");
             logger.Log(")2WNdS%IQy(%(p:Jp)?8");
             // Same wait as the watcher for object 120, here for object 226.
-            yield return new WaitWhile((Func<bool>) (() => DynamicCast.ConvertToBoolean(Collection.Get(Id: 226).IsInactive())));
+            yield return new WaitWhile(() => DynamicCast.ConvertToBoolean(Collection.Get(Id: 226).IsInactive()));
             logger.Log("egTU*PRc/Fzt+hU1),zF");
             /* variable setter Pravilno set Pravilno Change */
             Pravilno.Value = VMath.Sum(Pravilno.Value, 1);
@@ -101,7 +101,7 @@ namespace Varwin
             var logger = BlocklyLogger.EnterScope("oSXKNNuNWq9^JbD)J){4");
             logger.Log("VIY2DT}u6zz=3a@_i4r{");
             // Same wait as the watcher for object 120, here for object 96.
-            yield return new WaitWhile((Func<bool>) (() => DynamicCast.ConvertToBoolean(Collection.Get(Id: 96).IsInactive())));
+            yield return new WaitWhile(() => DynamicCast.ConvertToBoolean(Collection.Get(Id: 96).IsInactive()));
             logger.Log(",%n^NSC$X6a23pdlE#mf");
             /* variable setter Pravilno set Pravilno Change */
             Pravilno.Value = VMath.Sum(Pravilno.Value, 1);
@@ -115,7 +115,7 @@ namespace Varwin
             logger.Log("TNNO]}/x(=k.$hvpLZ;m");
             // The result of this check is discarded, so the coroutine has no effect apart from
             // logging.
-            VCompare.NotEmpty((object) false);
+            VCompare.NotEmpty(false);
             BlocklyLogger.ExitScope(logger);
             yield return null;
         }
@@ -125,7 +125,7 @@ namespace Varwin
             var logger = BlocklyLogger.EnterScope("5:z}h|HIe`B$E$|Gma3i");
             logger.Log("wITF)T+]G`6wW~,6h:I4");
             // Logs the result of comparing 0 with 0 to the Unity console.
-            Debug.Log((object) VCompare.Equals((object) 0, (object) 0));
+            Debug.Log(VCompare.Equals(0, 0));
             BlocklyLogger.ExitScope(logger);
             yield return null;
         }

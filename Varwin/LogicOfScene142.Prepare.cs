@@ -100,8 +100,7 @@ namespace Varwin
                     Pravilno.Value = 0;
                 }
                 BlocklyLogger.ExitScope(scope);
-                {   int event_num_exec = runningCoroutinesCounter;
-                    runningCoroutinesCounter = event_num_exec - 1;
+                {   runningCoroutinesCounter--;
                     yield return null;
                 }
             }
@@ -128,8 +127,7 @@ namespace Varwin
                     };
                 }
                 BlocklyLogger.ExitScope(scope);
-                {   int event_num_exec = runningCoroutinesCounter;
-                    runningCoroutinesCounter = event_num_exec - 1;
+                {   runningCoroutinesCounter--;
                     yield return null;
                 }
             }

@@ -94,7 +94,7 @@ namespace Varwin
                     // The text coroutine is yielded as Current, so state 1 runs only after the
                     // message has finished. The count comes from Pravilno, and the message says it
                     // is out of 3.
-                    current = owner.StartCoroutine(((dynamic)owner.Collection.Get(191)).Text(VString.Concat("Правильно проведённых проводок ", System.Environment.NewLine, (dynamic)owner.Pravilno.Value, "из 3 ", "Можешь перейти в следующий уровень нажав на распределительную коробку")));
+                    current = owner.StartCoroutine(((dynamic)owner.Collection.Get(191)).Text(VString.Concat("Правильно проведённых проводок ", System.Environment.NewLine, owner.Pravilno.Value, "из 3 ", "Можешь перейти в следующий уровень нажав на распределительную коробку")));
                     state = 1;
                     return true;
                 }
