@@ -22,49 +22,38 @@ namespace Varwin {
             // Every Log call between EnterScope and ExitScope belongs to this scope, so ExitScope
             // must stay after both loops or the trace is left open.
             IBlocklyLogger __BlocklyLogger__ = BlocklyLogger.EnterScope("49-MQ[f?4XFaeYNQ@jlC");
-            // 05
             __BlocklyLogger__.Log("nMX|j$[5r;zrrYX:OtlB");
-            // 03
             __BlocklyLogger__.Log("5#`_HeU{CKQ9#606P4Q%");
             // ForEachStatement
             foreach (var item in rozetka_1_DA.Value) {
-                // 13
                 __BlocklyLogger__.Log("*!Rut^gn=qGmu6@x;FA`");
                 // If
                 if (VCompare.NotEmpty(VCompare.Equals(item.IsActive(), true)))
                 {
-                    // 02
                     __BlocklyLogger__.Log("YN+qFL?Ej+kMb6Eb_}6t");
                     // Deactivate
                     Collection.Get(38).Deactivate();
-                    // 08
                     __BlocklyLogger__.Log("ukmVo!QWUf|UauM?mxMr");
                     // Deactivate
                     Collection.Get(44).Deactivate();
-                    // 06
                     __BlocklyLogger__.Log("+vsgzxypwFD*cj@?D:.?");
                     // Deactivate
                     Collection.Get(75).Deactivate();
                 }
             }
-            // 12
             __BlocklyLogger__.Log("YAumFWkJ_vvyPUPahEv0");
             // ForEachStatement
             foreach (var item in rozetka_1_NET.Value) {
-                // 10
                 __BlocklyLogger__.Log("+p|hL26c+wok({/N$H2y");
                 // If
                 if (VCompare.NotEmpty(VCompare.Equals(item.IsActive(), true)))
                 {
-                    // 04
                     __BlocklyLogger__.Log("bG`9?biA@xN*|:^[.Ogr");
                     // Deactivate
                     Collection.Get(42).Deactivate();
-                    // 07
                     __BlocklyLogger__.Log("cR?7kP5%cew99JK~X/b_");
                     // Deactivate
                     Collection.Get(40).Deactivate();
-                    // 0b
                     __BlocklyLogger__.Log("Z$PvkFJy~i1jF^][k$#n");
                     // Deactivate
                     Collection.Get(75).Deactivate();
